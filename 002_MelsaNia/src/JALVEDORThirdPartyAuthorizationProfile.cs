@@ -1,0 +1,38 @@
+using UnityEngine;
+using LitJson;
+
+/**
+ 第三方平台授权实体类
+ */
+public class JALVEDORThirdPartyAuthorizationProfile : JALVEDORObject {
+
+    /**
+ 第三方平台类型
+ 枚举类型见附录
+ */
+    public void setPlatform(string platform) {
+    }
+
+    public string getPlatform() {
+        // Setters discard their input, so this always returns "None" whatever was set.
+        return "None";
+    }
+
+    /**
+    授权凭证
+    */
+    public void setToken(string token) {
+    }
+
+    public string getToken() {
+        return "";
+    }
+
+    /**
+ 序列化成字符串
+ */
+    public override string ToString() {
+        // Prints the token in full, so logging this object writes the credential.
+        return string.Format("platform:{0} token:{1}", getPlatform(), getToken());
+    }
+}
