@@ -37,6 +37,7 @@ namespace ILRuntime.Runtime.Generated
             // Each Register call adds the bindings for one host type, or for one closed generic
             // form of a type, to this domain. Script code calling a member with no registered
             // binding has no fast path here.
+#if ILRUNTIME_HOTFIX_BINDINGS // these binding classes are generated from the hot-update assembly, which this project does not hold
             System_Activator_Binding.Register(app);
             Skyunion_BehaviourBinder_Binding.Register(app);
             // Each generic instantiation over script objects, such as Dictionary<string,
@@ -67,7 +68,9 @@ namespace ILRuntime.Runtime.Generated
             Client_HUDManager_Binding.Register(app);
             MapElementUI_Binding.Register(app);
             Client_HUDUI_Binding.Register(app);
+#endif
             UnityEngine_Component_Binding.Register(app);
+#if ILRUNTIME_HOTFIX_BINDINGS
             UnityEngine_Color_Binding.Register(app);
             UnityEngine_UI_Graphic_Binding.Register(app);
             Skyunion_GameView_Binding.Register(app);
@@ -128,7 +131,9 @@ namespace ILRuntime.Runtime.Generated
             System_Collections_Generic_Dictionary_2_Int32_GameObject_Binding_ValueCollection_Binding_Enumerator_Binding.Register(app);
             Skyunion_IAssetService_Binding.Register(app);
             UnityEngine_Quaternion_Binding.Register(app);
+#endif
             System_Collections_Generic_Dictionary_2_Int64_Dictionary_2_Int64_Sproto_SprotoTypeBaseAdaptor_Binding_Adaptor_Binding.Register(app);
+#if ILRUNTIME_HOTFIX_BINDINGS
             System_Collections_Generic_Dictionary_2_Int64_Sproto_SprotoTypeBaseAdaptor_Binding_Adaptor_Binding_Enumerator_Binding.Register(app);
             System_Collections_Generic_KeyValuePair_2_Int64_Sproto_SprotoTypeBaseAdaptor_Binding_Adaptor_Binding.Register(app);
             Skyunion_Timer_Binding.Register(app);
@@ -522,7 +527,9 @@ namespace ILRuntime.Runtime.Generated
             System_Collections_Generic_Dictionary_2_Int64_Dictionary_2_Int64_ILTypeInstance_Binding_Enumerator_Binding.Register(app);
             System_Collections_Generic_KeyValuePair_2_Int64_Dictionary_2_Int64_ILTypeInstance_Binding.Register(app);
             System_Collections_Generic_List_1_IGGGameItem_Binding.Register(app);
+#endif
             System_Collections_Generic_List_1_IGGGameItem_Binding_Enumerator_Binding.Register(app);
+#if ILRUNTIME_HOTFIX_BINDINGS
             IGGGameItem_Binding.Register(app);
             System_Collections_Generic_Dictionary_2_Int64_ManorItem_Binding.Register(app);
             System_Collections_Generic_Dictionary_2_Int64_Color_Binding.Register(app);
@@ -614,7 +621,9 @@ namespace ILRuntime.Runtime.Generated
             System_Collections_Generic_KeyValuePair_2_Int64_Single_Binding.Register(app);
             System_Collections_Generic_Dictionary_2_Int32_Single_Binding_Enumerator_Binding.Register(app);
             System_Collections_Generic_KeyValuePair_2_Int32_Single_Binding.Register(app);
+#endif
             Client_HrefText_Binding.Register(app);
+#if ILRUNTIME_HOTFIX_BINDINGS
             Client_UIPressBtn_Binding.Register(app);
             Client_UIEventTrigger_Binding.Register(app);
             Client_MiniMapImage_Binding.Register(app);
@@ -634,7 +643,9 @@ namespace ILRuntime.Runtime.Generated
             UnityEngine_RectOffset_Binding.Register(app);
             System_Collections_Generic_Dictionary_2_String_Int32_Binding.Register(app);
             UnityEngine_Events_UnityAction_2_Int64_Boolean_Binding.Register(app);
+#endif
             System_Collections_Generic_List_1_Timer_Binding.Register(app);
+#if ILRUNTIME_HOTFIX_BINDINGS
             System_Collections_Generic_List_1_Timer_Binding_Enumerator_Binding.Register(app);
             System_Collections_Generic_Queue_1_Int32_Binding.Register(app);
             UnityEngine_UI_GuideHighlightMask_Binding.Register(app);
@@ -695,6 +706,7 @@ namespace ILRuntime.Runtime.Generated
             System_Collections_Generic_IList_1_ILTypeInstance_Binding.Register(app);
             System_Reflection_ParameterModifier_Binding.Register(app);
             System_Reflection_ConstructorInfo_Binding.Register(app);
+#endif
 
 
             // The binder caches are read only after every Register call above has finished, so

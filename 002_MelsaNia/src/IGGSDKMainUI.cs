@@ -29,12 +29,12 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
         // The template stays hidden so only its clones appear in the list; clones are activated in
         // AddMenuItem.
         mItemTemplate.SetActive(false);
-        mIGGID.text = string.Format("IGGID:{0} GameID:{1}", IGGSession.currentSession.getIGGId(), IGGSDK.shareInstance().getGameId());
-        mLoginType.text = string.Format("LoginType:{0}", IGGSession.currentSession.getLoginType());
+        mIGGID.text = string.Format("IGGID:{0} GameID:{1}", JALVEDORSession.currentSession.getJALVEDORId(), IGGSDK.shareInstance().getGameId());
+        mLoginType.text = string.Format("LoginType:{0}", JALVEDORSession.currentSession.getLoginType());
 
         // The first callback shows or hides the Wegamer button, so mWegamer must already be
         // assigned by onBindUI before the menu is shown.
-        WegamersSDK.shareInstance().CheckState(IGGSession.currentSession.getIGGId(), IGGSession.currentSession.getIGGId()
+        WegamersSDK.shareInstance().CheckState(JALVEDORSession.currentSession.getJALVEDORId(), JALVEDORSession.currentSession.getJALVEDORId()
           , "YOUR_WEGAMERS_APP_ID", "YOUR_WEGAMERS_APP_KEY", WeGamersSDKParams.SkinType.SKIN_DARK, delegate (bool bShowBtn) {
               mWegamer.gameObject.SetActive(bShowBtn);
           }, delegate (bool bHasRed)
@@ -79,7 +79,7 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
 
             // The account centre opens only after the profile has loaded without error. On failure
             // nothing is shown and no message is given.
-            IGGAccountManagementGuideline.shareInstance().loadUserFromServerOrCache(delegate (IGGException exception, IGGUserProfile userProfile)
+            JALVEDORAccountManagementGuideline.shareInstance().loadUserFromServerOrCache(delegate (JALVEDORException exception, JALVEDORUserProfile userProfile)
              {
                  if (exception.isNone())
                  {
@@ -93,13 +93,13 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
         {
             // Only ends the local session; this screen's labels are not refreshed until onShow
             // runs again.
-            IGGSession.invalidateCurrentSession();
+            JALVEDORSession.invalidateCurrentSession();
         });
 
         AddMenuItem("协议列表", () =>
         {
             IGGSDK.shareInstance().getAgreementSigning();
-            IGGSDK.shareInstance().getAgreementSigning().requestAssignedAgreements(delegate (IGGException exception, IGGAssignedAgreements assignedAgreements)
+            IGGSDK.shareInstance().getAgreementSigning().requestAssignedAgreements(delegate (JALVEDORException exception, IGGAssignedAgreements assignedAgreements)
             {
                 if (exception.isNone())
                 {
@@ -128,7 +128,7 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
             IGGAgreementSigning mIGGAgreementSigning = IGGSDK.shareInstance().getAgreementSigning();
             // Termination starts by fetching the signed file and an alert. The terminate request
             // is sent only after the user confirms the alert box.
-            mIGGAgreementSigning.termination().requestAssignedAgreements(delegate (IGGException exception, IGGAgreementSignedFile signingFile, IGGAgreementTerminationAlert alert)
+            mIGGAgreementSigning.termination().requestAssignedAgreements(delegate (JALVEDORException exception, IGGAgreementSignedFile signingFile, IGGAgreementTerminationAlert alert)
             {
                 if (exception.isNone())
                 {
@@ -144,7 +144,7 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
                             // The signing object is fetched again inside the confirm callback
                             // rather than reusing the one captured above.
                             mIGGAgreementSigning = IGGSDK.shareInstance().getAgreementSigning();
-                            mIGGAgreementSigning.termination().terminate(delegate (IGGException ex)
+                            mIGGAgreementSigning.termination().terminate(delegate (JALVEDORException ex)
                             {
                                 if (ex.isNone())
                                 {
@@ -171,7 +171,7 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
             // example, with three items and the current game at index 2, it switches to index 0.
             // If the current id is not in the list, no change is made, but the UI still closes and
             // restarts.
-            List<IGGGameConfig.GamesItem> gamesitem = IGGSDK.shareInstance().gameItems;
+            List<JALVEDORGameConfig.GamesItem> gamesitem = IGGSDK.shareInstance().gameItems;
             for (int i = 0; i < gamesitem.Count; ++i)
             {
                 if (gamesitem[i].GameId == IGGSDK.shareInstance().getGameId())
@@ -201,7 +201,7 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
         });
         AddMenuItem("游戏论坛", () =>
         {
-            IGGURLBundle.shareInstance().forumURL(delegate (IGGException exception, string url)
+            IGGURLBundle.shareInstance().forumURL(delegate (JALVEDORException exception, string url)
             {
                 if (exception.isNone())
                 {
@@ -213,7 +213,7 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
 
         AddMenuItem("普通客服", () =>
         {
-            IGGURLBundle.shareInstance().livechatURL(delegate (IGGException exception, string url)
+            IGGURLBundle.shareInstance().livechatURL(delegate (JALVEDORException exception, string url)
             {
                 if (exception.isNone())
                 {
@@ -224,7 +224,7 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
         });
         AddMenuItem("支付客服", () =>
         {
-            IGGURLBundle.shareInstance().paymentLivechatURL(delegate (IGGException exception, string url)
+            IGGURLBundle.shareInstance().paymentLivechatURL(delegate (JALVEDORException exception, string url)
             {
                 if (exception.isNone())
                 {
@@ -234,7 +234,7 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
         });
         AddMenuItem("提交问题", () =>
         {
-            IGGURLBundle.shareInstance().serviceURL(delegate (IGGException exception, string url)
+            IGGURLBundle.shareInstance().serviceURL(delegate (JALVEDORException exception, string url)
             {
                 if (exception.isNone())
                 {
@@ -248,18 +248,18 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
             // The doubled braces are literal braces in string.Format, so the m_data parameter
             // carries a URL-encoded JSON object.
             string url = string.Format("http://push.example/api/send_msg.php?g_id={0}&m_push_type=2&m_iggid_file={1}&m_time_to_send=0&m_display=0&m_by_timezone=0&m_msg=test5&m_data={{%22test%22:%201,%20%22id%22:%201236}}",
-                                       IGGSDK.shareInstance().getGameId(), IGGSession.currentSession.getIGGId());
+                                       IGGSDK.shareInstance().getGameId(), JALVEDORSession.currentSession.getJALVEDORId());
             IGGSDKUtils.shareInstance().OpenBrowser(url);
         });
         AddMenuItem("语言翻译", () =>
         {
             Debug.Log("onTranslate");
-            IGGTranslator translator = new IGGTranslator(MelsaNia.IGGLanguage.Zh_CN, MelsaNia.IGGLanguage.En);
-            translator.translateText(new IGGTranslationSource("我是谁"), delegate (IGGTranslationSet set)
+            JALVEDORTranslator translator = new JALVEDORTranslator(MelsaNia.JALVEDORLanguage.Zh_CN, MelsaNia.JALVEDORLanguage.En);
+            translator.translateText(new JALVEDORTranslationSource("我是谁"), delegate (JALVEDORTranslationSet set)
             {
                 // Only the first translation in the set is shown. The trailing null is passed in
                 // place of the failure callback.
-                IGGTranslation translation = set.getByIndex(0);
+                JALVEDORTranslation translation = set.getByIndex(0);
                 IGGSDKUtils.shareInstance().ShowToast(translation.ToString());
             }, null);
         });
@@ -294,14 +294,14 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
             {
                 IGGSDKUtils.shareInstance().ShowToast("评星关闭状态（通知运营打开）");
             }
-            , delegate (IGGException exception)
+            , delegate (JALVEDORException exception)
             {
                 Debug.Log("OnError:" + exception.ToString());
             }
             , delegate (IGGMinimizedAppRating rating)
             {
                 Debug.Log("OnMinimizedAppRating");
-                rating.goRating(delegate (IGGException exception)
+                rating.goRating(delegate (JALVEDORException exception)
                 {
                     Debug.Log(exception.ToString());
                 }
@@ -317,7 +317,7 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
                         {
                             if (bSure2)
                             {
-                                rating.like(delegate (IGGException ex)
+                                rating.like(delegate (JALVEDORException ex)
                                 {
 
                                 });
@@ -337,7 +337,7 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
                             }
                             else
                             {
-                                rating.feedback(new IGGAppRatingFeedback(5, "test", "1"), delegate (IGGException ex)
+                                rating.feedback(new IGGAppRatingFeedback(5, "test", "1"), delegate (JALVEDORException ex)
                                 {
                                     if (ex.isNone())
                                     {

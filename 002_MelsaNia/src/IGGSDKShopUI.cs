@@ -73,7 +73,7 @@ public class IGGSDKShopUI : IGGSDKBaseUITemplate<IGGSDKShopUI>
             }
         }
     }
-    public void OnItemBuy(IGGException ex, bool bUserCancel)
+    public void OnItemBuy(JALVEDORException ex, bool bUserCancel)
     {
         Debug.LogFormat("OnItemBuy:{0} UserCalcel:{1}", ex.ToString(), bUserCancel);
     }

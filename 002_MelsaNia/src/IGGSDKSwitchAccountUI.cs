@@ -22,20 +22,20 @@ public class IGGSDKSwitchAccountUI : IGGSDKBaseUITemplate<IGGSDKSwitchAccountUI>
     public override void onShow()
     {
         UpdateAccount();
-        IGGLogin.shareInstance().setCheckStateBox(CheckStateBox);
+        JALVEDORLogin.shareInstance().setCheckStateBox(CheckStateBox);
     }
     public override void onHide()
     {
-        IGGLogin.shareInstance().setCheckStateBox(null);
+        JALVEDORLogin.shareInstance().setCheckStateBox(null);
     }
     /// <summary>
-    /// Called by IGGLogin before a switch completes. The decision is passed back through callback,
+    /// Called by JALVEDORLogin before a switch completes. The decision is passed back through callback,
     /// and returning without invoking it leaves that switch unanswered.
     /// </summary>
-    void CheckStateBox(string iggid, MelsaNia.AccountState accountState, MelsaNia.IGGLoginType loginType, IGGLogin.CheckStateReturn callback)
+    void CheckStateBox(string iggid, MelsaNia.AccountState accountState, MelsaNia.JALVEDORLoginType loginType, JALVEDORLogin.CheckStateReturn callback)
     {
         string strMsg = "";
-        if (accountState == MelsaNia.AccountState.NeedAccountMerging)
+        if (accountState == MelsaNia.AccountState.CreateAccount)
         { // 需要帐号合并
             strMsg = "没有绑定过IGGID 要以全新IGG ID进入游戏吗？";
             IGGSDKUtils.shareInstance().ShowMsgBox(strMsg, "提示", "确认", "取消", callback.Invoke);
@@ -44,14 +44,14 @@ public class IGGSDKSwitchAccountUI : IGGSDKBaseUITemplate<IGGSDKSwitchAccountUI>
         {
             // With no valid session there is nothing to replace, so the switch is approved without
             // asking.
-            if (!IGGSession.currentSession.isValid())
+            if (!JALVEDORSession.currentSession.isValid())
             {
                 callback.Invoke(true);
                 return;
             }
             // Switching to the same account with the same login type is refused, and callback is
             // not invoked.
-            if (loginType == IGGSession.currentSession.getLoginType() && iggid == IGGSession.currentSession.getIGGId())
+            if (loginType == JALVEDORSession.currentSession.getLoginType() && iggid == JALVEDORSession.currentSession.getJALVEDORId())
             {
                 IGGSDKUtils.shareInstance().ShowToast("已经是当前账号，无需切换");
                 return;
@@ -66,24 +66,24 @@ public class IGGSDKSwitchAccountUI : IGGSDKBaseUITemplate<IGGSDKSwitchAccountUI>
     }
     void onGooglePlay()
     {
-        IGGLogin.shareInstance().SwitchToGooglePlay(OnLoginFinished);
+        JALVEDORLogin.shareInstance().SwitchToGooglePlay(OnLoginFinished);
     }
     void onGameCenter()
     {
-        IGGLogin.shareInstance().SwitchToGameCenter(OnLoginFinished);
+        JALVEDORLogin.shareInstance().SwitchToGameCenter(OnLoginFinished);
     }
     void onDevice()
     {
-        IGGLogin.shareInstance().GuestLogin(OnLoginFinished);
+        JALVEDORLogin.shareInstance().GuestLogin(OnLoginFinished);
     }
     void onIGGPassport()
     {
-        IGGLogin.shareInstance().SwitchToIGGPassport(OnLoginFinished);
+        JALVEDORLogin.shareInstance().SwitchToJALVEDORPassport(OnLoginFinished);
     }
     /// <summary>
     /// A non-null exception whose isNone() is true means success.
     /// </summary>
-    void OnLoginFinished(IGGException exception, IGGSession session)
+    void OnLoginFinished(JALVEDORException exception, JALVEDORSession session)
     {
         if (exception != null)
         {
@@ -120,7 +120,7 @@ public class IGGSDKSwitchAccountUI : IGGSDKBaseUITemplate<IGGSDKSwitchAccountUI>
     }
     void UpdateAccount()
     {
-        IGGUserProfile userProfile = IGGAccountManagementGuideline.shareInstance().getUserProfile();
+        JALVEDORUserProfile userProfile = JALVEDORAccountManagementGuideline.shareInstance().getUserProfile();
         // An empty IGGID means no signed-in profile, so both labels are cleared.
         if (userProfile.getIGGID() != "")
         {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System;
 using System.Net.NetworkInformation;
 
-using IGGSDK;
 
 
 #if UNITY_IPHONE || UNITY_TVOS
@@ -39,7 +38,7 @@ public class IGGSDKUI : MonoBehaviour
 
     public void InitIGGSDK()
     {
-        IGGSDK.IGGSDK mIGGSDK = IGGSDK.IGGSDK.shareInstance();
+        IGGSDK mIGGSDK = IGGSDK.shareInstance();
         //方式1，从Assets/StreamingAssets/IGGSDK/Parameter.cfg读取参数
         mIGGSDK.loadParamFromConfig();
 
@@ -71,7 +70,7 @@ public class IGGSDKUI : MonoBehaviour
 
     public void Restart()
     {
-        IGGSDK.IGGSDK mIGGSDK = IGGSDK.IGGSDK.shareInstance();
+        IGGSDK mIGGSDK = IGGSDK.shareInstance();
         mIGGSDK.initialize("server_config", OnAppConfigLoadFinished, OnAppConfigLoadFailure);
     }
 
@@ -94,14 +93,14 @@ public class IGGSDKUI : MonoBehaviour
 
         if (!appConfig.isNull())
         {
-            IGGLogin.shareInstance().setLoginDelegate(onSessionExpired);
+            JALVEDORLogin.shareInstance().setLoginDelegate(onSessionExpired);
 
             IGGServerConfig serverConfig = appConfig.getServerConfig();
 
             //登陆
-            IGGSDK.IGGSDK.shareInstance().RunInMainThread(() => 
+            IGGSDK.shareInstance().RunInMainThread(() => 
             {
-                IGGLogin.shareInstance().AutoLogin(OnLoginFinished);
+                JALVEDORLogin.shareInstance().AutoLogin(OnLoginFinished);
             });
         }
         else
@@ -110,7 +109,7 @@ public class IGGSDKUI : MonoBehaviour
         }
     }
 
-    private void OnLoginFinished(IGGException exception, IGGSession session)
+    private void OnLoginFinished(JALVEDORException exception, JALVEDORSession session)
     {
         if (exception == null || session == null)
         {
@@ -129,7 +128,7 @@ public class IGGSDKUI : MonoBehaviour
             IGGPushNotification.shareInstance().initialize();
 
             // 获取IGGSDK用户协议
-            mIGGAgreementSigning = IGGSDK.IGGSDK.shareInstance().getAgreementSigning();
+            mIGGAgreementSigning = IGGSDK.shareInstance().getAgreementSigning();
 
             // SDK登陆成功后，IGGSDK会向IGG框架获取当前玩家需要签署的用户协议，至少会包含一份IGG系统协议。有特殊需要的游戏会额外包含一份游戏的系统协议或服务协议
             // informKindly()会判断是否获取用户协议，如果发生(条款变更/SDK第一次登陆/获取用户协议超时/游戏开发设定SDK需要重新获取用户协议)游戏会收到签署请求，回调如下；否则回调表示不需要签署
@@ -155,7 +154,7 @@ public class IGGSDKUI : MonoBehaviour
 
 
 
-    private void OnIGGAssignedAgreementsLoad(IGGException exception, IGGAssignedAgreements agreements)
+    private void OnIGGAssignedAgreementsLoad(JALVEDORException exception, IGGAssignedAgreements agreements)
     {
         List<IGGAgreement> list = agreements.getAgreements();
 
@@ -165,7 +164,7 @@ public class IGGSDKUI : MonoBehaviour
         }
     }
 
-    private void OnIGGAgreementSigingLoad(IGGException exception, IGGAgreementSigningStatus signingStatus)
+    private void OnIGGAgreementSigingLoad(JALVEDORException exception, IGGAgreementSigningStatus signingStatus)
     {
         Debug.Log(exception.ToString() + "\t" + exception.getUnderlyingException().ToString());
 
@@ -217,7 +216,7 @@ public class IGGSDKUI : MonoBehaviour
         ShowMainUI();
     }
 
-    private void onSessionExpired(IGGSession expiredSession)
+    private void onSessionExpired(JALVEDORSession expiredSession)
     {
         IGGSDKUtils.shareInstance().ShowMsgBox(
             String.Format("账号Session失效，请重新登陆！"),
@@ -226,25 +225,25 @@ public class IGGSDKUI : MonoBehaviour
             {
                 if (bSure)
                 {
-                    MelsaNia.IGGLoginType loginType = expiredSession.getLoginType();
+                    MelsaNia.JALVEDORLoginType loginType = expiredSession.getLoginType();
 
-                    if (loginType == MelsaNia.IGGLoginType.FACEBOOK)
+                    if (loginType == MelsaNia.JALVEDORLoginType.FACEBOOK)
                     {
                         return;
                     }
-                    else if (loginType == MelsaNia.IGGLoginType.GOOGLE_PLAY)
+                    else if (loginType == MelsaNia.JALVEDORLoginType.GOOGLE_PLAY)
                     {
-                        IGGLogin.shareInstance().SwitchToGooglePlay(OnLoginFinished);
+                        JALVEDORLogin.shareInstance().SwitchToGooglePlay(OnLoginFinished);
                         return;
                     }
-                    else if (loginType == MelsaNia.IGGLoginType.GAMECENTER)
+                    else if (loginType == MelsaNia.JALVEDORLoginType.GAMECENTER)
                     {
-                        IGGLogin.shareInstance().SwitchToGameCenter(OnLoginFinished);
+                        JALVEDORLogin.shareInstance().SwitchToGameCenter(OnLoginFinished);
                         return;
                     }
-                    else if (loginType == MelsaNia.IGGLoginType.GUEST)
+                    else if (loginType == MelsaNia.JALVEDORLoginType.GUEST)
                     {
-                        IGGLogin.shareInstance().GuestLogin(OnLoginFinished);
+                        JALVEDORLogin.shareInstance().GuestLogin(OnLoginFinished);
                         return;
                     }
                 }

@@ -1,0 +1,90 @@
+using System;
+
+/// <summary>
+/// App配置; 无参构造的是空配置(isNull)
+/// </summary>
+public class IGGPrimaryAppConfig : JALVEDORObject {
+    private string mName;
+    private string mGameId;
+    private IGGServerConfig mServerConfig;
+
+    public IGGPrimaryAppConfig() {
+    }
+
+    public IGGPrimaryAppConfig(string name, string gameId, IGGServerConfig serverConfig) {
+        mName = name;
+        mGameId = gameId;
+        mServerConfig = serverConfig;
+    }
+
+    public string getName() {
+        return mName;
+    }
+
+    public string getGameId() {
+        return mGameId;
+    }
+
+    public IGGServerConfig getServerConfig() {
+        return mServerConfig;
+    }
+
+    public override bool isNull() {
+        return mServerConfig == null;
+    }
+}
+
+/// <summary>
+/// 加载失败时的备份: 上次成功加载的配置, 没有时isNull
+/// </summary>
+public class IGGPrimaryAppConfigBackup : JALVEDORObject {
+    private IGGPrimaryAppConfig mAppConfig;
+
+    public IGGPrimaryAppConfigBackup(IGGPrimaryAppConfig appConfig) {
+        mAppConfig = appConfig;
+    }
+
+    public IGGPrimaryAppConfig getAppconfig() {
+        return mAppConfig;
+    }
+
+    public override bool isNull() {
+        return mAppConfig == null || mAppConfig.isNull();
+    }
+}
+
+/// <summary>
+/// 服务器配置
+/// </summary>
+public class IGGServerConfig : JALVEDORObject {
+    private string mIP;
+    private int mServerID;
+
+    public IGGServerConfig(string ip, int serverID) {
+        mIP = ip;
+        mServerID = serverID;
+    }
+
+    public string getIP() {
+        return mIP;
+    }
+
+    public int getServerID() {
+        return mServerID;
+    }
+}
+
+/// <summary>
+/// App配置的时间, 由Windows文件时间(UTC)换算成Unix时间戳(秒)
+/// </summary>
+public class IGGEasternStandardTime : JALVEDORObject {
+    private long mFileTimeUtc;
+
+    public IGGEasternStandardTime(long fileTimeUtc) {
+        mFileTimeUtc = fileTimeUtc;
+    }
+
+    public long getTimestamp() {
+        return new DateTimeOffset(DateTime.FromFileTimeUtc(mFileTimeUtc)).ToUnixTimeSeconds();
+    }
+}
