@@ -12,7 +12,8 @@ public class IGGAgreementSigning : JALVEDORObject {
         new IGGAgreement("2", "隐私政策", "Privacy Policy", "1.0"),
     };
 
-    private readonly Dictionary<string, HashSet<string>> mSigned = new Dictionary<string, HashSet<string>>();
+    // 签署记录, 与账号一起保存, 不随IGGSDK重新启动而丢失
+    private static readonly Dictionary<string, HashSet<string>> mSigned = new Dictionary<string, HashSet<string>>();
 
     public class SignListener {
         public delegate void Listener(JALVEDORException exception);

@@ -20,6 +20,7 @@ namespace UnityEngine
         public static void LogFormat(string format, params object[] args) { Write(string.Format(format, args), LogType.Log); }
         public static void LogWarning(object message) { Write(message, LogType.Warning); }
         public static void LogError(object message) { Write(message, LogType.Error); }
+        public static void LogException(Exception exception) { Write(exception, LogType.Exception); }
 
         static void Write(object message, LogType type)
         {

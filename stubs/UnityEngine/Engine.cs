@@ -58,6 +58,9 @@ namespace UnityEngine
             return true;
         }
 
+        /// <summary>The scene's root objects, in creation order.</summary>
+        public static GameObject[] Roots() { return GameObject.roots.ToArray(); }
+
         /// <summary>Ends the scene: every live object goes, as when the player quits.</summary>
         public static void Reset()
         {

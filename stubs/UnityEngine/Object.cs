@@ -162,8 +162,7 @@ namespace UnityEngine
             {
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    bool engineField = t.Assembly == typeof(Component).Assembly;
-                    if ((f.Attributes & FieldAttributes.NotSerialized) != 0 || (!f.IsPublic && !engineField && f.GetCustomAttribute<SerializeField>() == null)) continue;
+                    if ((f.Attributes & FieldAttributes.NotSerialized) != 0 || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)) continue;
                     object value = f.GetValue(source);
                     if (value is Object o && map.TryGetValue(o, out Object mapped)) value = mapped;
                     f.SetValue(this, value);
@@ -226,13 +225,20 @@ namespace UnityEngine
 
         internal bool Runs { get { return go.activeInHierarchy && enabled && awoken; } }
 
+        static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
+
         internal void Send(string message)
         {
-            for (Type t = GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+            MethodInfo m;
+            if (!messages.TryGetValue((GetType(), message), out m))
             {
-                MethodInfo m = t.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-                if (m != null) { m.Invoke(this, null); return; }
+                for (Type t = GetType(); t != typeof(MonoBehaviour) && m == null; t = t.BaseType)
+                    m = t.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+                messages[(GetType(), message)] = m;
             }
+            if (m == null) return;
+            try { m.Invoke(this, null); }
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
         }
 
         /// <summary>Runs the routine to its first yield now, then once a frame while what it yielded says so.</summary>
