@@ -197,6 +197,9 @@ namespace ILRuntime.Runtime.Intepreter
 
         public ILRuntime.Runtime.Enviorment.AppDomain AppDomain { get; private set; }
 
+        /// <summary>The managed object list that Object slots index.</summary>
+        public IList<object> ManagedStack { get { return mStack; } }
+
         public static StackObject* Minus(StackObject* a, int b) { return a - b; }
 
         public static StackObject* ResolveReference(StackObject* esp)
