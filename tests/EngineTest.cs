@@ -15,10 +15,15 @@ public abstract class EngineTest : IDisposable
 {
     protected readonly List<string> Log = new List<string>();
 
+    static readonly string GoogleplayToken = MelsaNia.JALVEDORDefault.GoogleplayToken;
+
     protected EngineTest()
     {
         Engine.Reset();
         MelsaNia.JALVEDORDefault.IGGID = SystemInfo.deviceUniqueIdentifier;
+        MelsaNia.JALVEDORDefault.GoogleplayToken = GoogleplayToken;
+        MelsaNia.JALVEDORDefault.EmailHasBound = false;
+        MelsaNia.JALVEDORDefault.AppRatingMode = MelsaNia.JALVEDORAppRatingMode.Disable;
         Application.logMessageReceived += OnLog;
     }
 
@@ -34,6 +39,14 @@ public abstract class EngineTest : IDisposable
         new GameObject("Main").AddComponent<IGGSDKDemo>();
         Engine.RunFrame();
         Engine.RunFrame();
+    }
+
+    /// <summary>Starts with a fresh account and signs its agreements: the main menu shows.</summary>
+    protected void StartSigned()
+    {
+        NewAccount();
+        StartDemo();
+        Click("同意并签署");
     }
 
     /// <summary>A fresh account (the agreements it signs are its own).</summary>

@@ -5,27 +5,30 @@ using LitJson;
  第三方平台授权实体类
  */
 public class JALVEDORThirdPartyAuthorizationProfile : JALVEDORObject {
+    private string mPlatform = "None";
+    private string mToken = "";
 
     /**
  第三方平台类型
  枚举类型见附录
  */
     public void setPlatform(string platform) {
+        mPlatform = platform;
     }
 
     public string getPlatform() {
-        // Setters discard their input, so this always returns "None" whatever was set.
-        return "None";
+        return mPlatform;
     }
 
     /**
     授权凭证
     */
     public void setToken(string token) {
+        mToken = token;
     }
 
     public string getToken() {
-        return "";
+        return mToken;
     }
 
     /**
