@@ -17,10 +17,13 @@ public class IGGSDKShopUI : IGGSDKBaseUITemplate<IGGSDKShopUI>
     public override void onShow()
     {
         mItemTemplate.SetActive(false);
-        Debug.Log("IGGPayment.shareInstance().initialize");
-        // Items are built in OnGameItemLoad; onShow starts initialisation again each time the
-        // screen is shown.
-        IGGPayment.shareInstance().initialize(OnGameItemLoad);
+        // Items are built in OnGameItemLoad, once: after they have arrived, showing the screen
+        // again keeps the cards already there.
+        if (!mLoadItem)
+        {
+            Debug.Log("IGGPayment.shareInstance().initialize");
+            IGGPayment.shareInstance().initialize(OnGameItemLoad);
+        }
     }
     public override void onHide()
     {
@@ -32,8 +35,7 @@ public class IGGSDKShopUI : IGGSDKBaseUITemplate<IGGSDKShopUI>
         for (int i = 0; i < gameItems.Count; i++)
         {
             GameObject card = Instantiate(mItemTemplate);
-            // Setting parent directly keeps world position; cards are added again on every load,
-            // without clearing earlier ones.
+            // Setting parent directly keeps world position.
             card.transform.parent = mContent;
             card.SetActive(true);
             // Currency is forced to USD before the price is formatted, so the label shows the USD
