@@ -39,6 +39,7 @@ public class WegamersSDK : MonoBehaviour
     };
 
     private static WegamersSDK _instance;//单例
+    private WeGamersSDKParams mParams;//初始化参数
 
     /**
     *游戏调用此接口获取wegamer实例
@@ -65,6 +66,7 @@ public class WegamersSDK : MonoBehaviour
     */
     public void setSdkParams(WeGamersSDKParams wegamersSDKParams)
     {
+        mParams = wegamersSDKParams;
     }
 
     //KA注册消息监听
