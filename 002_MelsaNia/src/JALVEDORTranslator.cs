@@ -88,7 +88,7 @@ public class JALVEDORTranslator : JALVEDORObject
     /// <summary>
     /// Results are keyed by list position, for example "0", "1", "2", whatever order the replies
     /// arrive in. listener1 fires once, after the last reply. It never fires for an empty list or
-    /// if any text fails, and listener2 is not passed on.
+    /// if any text fails; each failed text reaches listener2.
     /// </summary>
     public void translateTexts(List<JALVEDORTranslationSource> list, JALVEDORTranslatorListener.Listener1 listener1, JALVEDORTranslatorListener.Listener2 listener2 = null)
     {
@@ -107,7 +107,7 @@ public class JALVEDORTranslator : JALVEDORObject
                 {
                     listener1(sets);
                 }
-            });
+            }, listener2);
         }
     }
 
@@ -132,7 +132,7 @@ public class JALVEDORTranslator : JALVEDORObject
                 {
                     listener1(sets);
                 }
-            });
+            }, listener2);
         }
     }
 
