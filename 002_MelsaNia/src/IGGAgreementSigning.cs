@@ -102,21 +102,29 @@ public class IGGAgreementSigningStatus : JALVEDORObject {
 }
 
 /// <summary>
-/// 待签署的协议文件; 没有协议时isNull
+/// 一组协议
 /// </summary>
-public class IGGAgreementSigningFile : JALVEDORObject {
+public class IGGAgreementList : JALVEDORObject {
     private List<IGGAgreement> mAgreements;
 
-    public IGGAgreementSigningFile(List<IGGAgreement> agreements) {
+    public IGGAgreementList(List<IGGAgreement> agreements) {
         mAgreements = agreements;
     }
 
     public List<IGGAgreement> getAgreements() {
         return mAgreements;
     }
+}
+
+/// <summary>
+/// 待签署的协议文件; 没有协议时isNull
+/// </summary>
+public class IGGAgreementSigningFile : IGGAgreementList {
+    public IGGAgreementSigningFile(List<IGGAgreement> agreements) : base(agreements) {
+    }
 
     public string getLocalizedCaption() {
-        return "请阅读并同意: " + string.Join("、", mAgreements.Select(a => a.getName()));
+        return "请阅读并同意: " + string.Join("、", getAgreements().Select(a => a.getName()));
     }
 
     public string getLocalizedTitle() {
@@ -128,22 +136,15 @@ public class IGGAgreementSigningFile : JALVEDORObject {
     }
 
     public override bool isNull() {
-        return mAgreements.Count == 0;
+        return getAgreements().Count == 0;
     }
 }
 
 /// <summary>
 /// 已签署的协议文件
 /// </summary>
-public class IGGAgreementSignedFile : JALVEDORObject {
-    private List<IGGAgreement> mAgreements;
-
-    public IGGAgreementSignedFile(List<IGGAgreement> agreements) {
-        mAgreements = agreements;
-    }
-
-    public List<IGGAgreement> getAgreements() {
-        return mAgreements;
+public class IGGAgreementSignedFile : IGGAgreementList {
+    public IGGAgreementSignedFile(List<IGGAgreement> agreements) : base(agreements) {
     }
 }
 
@@ -190,15 +191,8 @@ public class IGGAgreementTerminationAlert : JALVEDORObject {
     }
 }
 
-public class IGGAssignedAgreements : JALVEDORObject {
-    private List<IGGAgreement> mAgreements;
-
-    public IGGAssignedAgreements(List<IGGAgreement> agreements) {
-        mAgreements = agreements;
-    }
-
-    public List<IGGAgreement> getAgreements() {
-        return mAgreements;
+public class IGGAssignedAgreements : IGGAgreementList {
+    public IGGAssignedAgreements(List<IGGAgreement> agreements) : base(agreements) {
     }
 }
 
