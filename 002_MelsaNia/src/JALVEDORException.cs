@@ -5,18 +5,13 @@
 public class JALVEDORException : JALVEDORObject {
     private string mCode;
     private string mMessage;
-    private JALVEDORException mUnderlying;
 
     public JALVEDORException() : this(MelsaNia.JALVEDORDefault.ExceptionCode, "") {
     }
 
-    public JALVEDORException(string code, string message) : this(code, message, null) {
-    }
-
-    public JALVEDORException(string code, string message, JALVEDORException underlying) {
+    public JALVEDORException(string code, string message) {
         mCode = code;
         mMessage = message;
-        mUnderlying = underlying;
     }
 
     public bool isNone() {
@@ -31,15 +26,11 @@ public class JALVEDORException : JALVEDORObject {
         return mCode;
     }
 
-    public string getMessage() {
-        return mMessage;
-    }
-
     /// <summary>
     /// 底层异常; 没有时返回"无"异常, 不会返回null
     /// </summary>
     public JALVEDORException getUnderlyingException() {
-        return mUnderlying ?? new JALVEDORException();
+        return new JALVEDORException();
     }
 
     public override string ToString() {

@@ -64,7 +64,7 @@ namespace ILRuntime.Runtime.Enviorment
             {
                 ValueTypeBinder binder;
                 binders.TryGetValue(t, out binder);
-                type = new CLRType(t, typeTable.Count, binder);
+                type = new CLRType(t, binder);
                 types[t] = type;
                 typeTable.Add(type);
             }
@@ -83,8 +83,7 @@ namespace ILRuntime.CLR.Method
 {
     public class CLRMethod
     {
-        public CLRMethod(MethodBase method) { MethodInfo = method; }
-        public MethodBase MethodInfo { get; private set; }
+        public CLRMethod(MethodBase method) { }
     }
 }
 
@@ -96,24 +95,15 @@ namespace ILRuntime.CLR.TypeSystem
     {
         readonly FieldInfo[] fields;
 
-        public CLRType(Type t, int hash, ILRuntime.Runtime.Enviorment.ValueTypeBinder binder)
+        public CLRType(Type t, ILRuntime.Runtime.Enviorment.ValueTypeBinder binder)
         {
-            TypeForCLR = t;
-            GetHashCodeValue = hash;
             ValueTypeBinder = binder;
             fields = t.GetFields(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
         }
 
-        public Type TypeForCLR { get; private set; }
-        public int GetHashCodeValue { get; private set; }
         public ILRuntime.Runtime.Enviorment.ValueTypeBinder ValueTypeBinder { get; private set; }
 
-        /// <summary>Index of a field in this type's table, as field references carry it.</summary>
-        public int GetFieldIndex(string name)
-        {
-            return Array.FindIndex(fields, f => f.Name == name);
-        }
-
+        /// <summary>Fields are indexed in this type's table, as field references carry them.</summary>
         public void SetFieldValue(int hash, ref object target, object value)
         {
             fields[hash].SetValue(target, value);

@@ -41,7 +41,6 @@ namespace UnityEngine
                 }
                 next();
             }
-            Time.frameCount++;
             Time.time += Time.deltaTime;
         }
 
@@ -92,7 +91,6 @@ namespace UnityEngine
     {
         public static float deltaTime = 1f / 60f;
         public static float time;
-        public static int frameCount;
     }
 
     public class YieldInstruction { }

@@ -9,9 +9,8 @@ namespace UnityEngine
 {
     public class AsyncOperation
     {
-        public bool isDone { get; internal set; }
         public event Action<AsyncOperation> completed;
-        internal void Complete() { isDone = true; completed?.Invoke(this); }
+        internal void Complete() { completed?.Invoke(this); }
     }
 }
 
@@ -53,7 +52,6 @@ namespace UnityEngine.Networking
         public string error { get; private set; }
         public bool isNetworkError { get; private set; }
         public bool isHttpError { get { return responseCode >= 400; } }
-        public bool isDone { get; private set; }
 
         public UnityWebRequest(string url, string method, DownloadHandler downloadHandler, UploadHandler uploadHandler)
         {
@@ -103,7 +101,6 @@ namespace UnityEngine.Networking
                 Engine.Post(() =>
                 {
                     if (downloadHandler != null) downloadHandler.data = body;
-                    isDone = true;
                     operation.Complete();
                 });
             });

@@ -194,7 +194,6 @@ namespace UnityEngine
 
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
-        public void SetParent(Transform p) { parent = p; }
     }
 
     public class RectTransform : Transform { }
