@@ -91,8 +91,8 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
 
         AddMenuItem("账号失效", () =>
         {
-            // Only ends the local session; this screen's labels are not refreshed until onShow
-            // runs again.
+            // Ends the local session; the session-expired prompt follows. This screen's labels are
+            // not refreshed until onShow runs again.
             JALVEDORSession.invalidateCurrentSession();
         });
 

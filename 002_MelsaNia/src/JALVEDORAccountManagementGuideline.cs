@@ -39,7 +39,12 @@ public class JALVEDORAccountManagementGuideline : JALVEDORObject {
 
     */
     public void setAccountManagementGuidelineDelegate(JALVEDORAccountManagementGuidelineDelegate.Listener listener) {
+        mDelegate = listener;
     }
+    /// <summary>
+    /// 会话失效时由JALVEDORSession.invalidateCurrentSession回调
+    /// </summary>
+    internal JALVEDORAccountManagementGuidelineDelegate.Listener mDelegate = null;
     /**
      @desc 加载用户账号信息，包括游客账号、第三方平台账号和IGG通行证账号
      @param listener 异步登录回调

@@ -41,8 +41,8 @@ public class JALVEDORLogin : JALVEDORObject {
     代理方法的第一个参数是成功创建初始化后的 JALVEDORSession 对象。开发人员获取 JALVEDORSession 中的成功登录的IGG ID和uuid,上传到游戏服务器进行游戏登录校验。
     */
     public void setLoginDelegate(JALVEDORLoginDelegate.Listener callback) {
-        // Wraps the callback in the guideline delegate type; the guideline's setter stores
-        // nothing, so the callback is never invoked.
+        // Wraps the callback in the guideline delegate type; the guideline keeps it and calls it
+        // with the expired session when the current session is invalidated.
         JALVEDORAccountManagementGuideline.shareInstance().setAccountManagementGuidelineDelegate(new JALVEDORAccountManagementGuideline.JALVEDORAccountManagementGuidelineDelegate.Listener(callback));
     }
 

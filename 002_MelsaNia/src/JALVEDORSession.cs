@@ -24,9 +24,18 @@ public class JALVEDORSession : JALVEDORObject {
     [DllImport("__Internal")]
     private static extern void JALVEDORSession_invalidateCurrentSession();
     /// <summary>
-    /// Does nothing here; the native import above is never called.
+    /// 本机没有原生SDK, 不调用上面的导入: 清掉登录替身(JALVEDORDefault)给出的访问密钥,
+    /// 并在主线程把失效的会话交给账号管理代理(若已设置)。
     /// </summary>
     public static void invalidateCurrentSession() {
+        JALVEDORSession expiredSession = currentSession;
+        MelsaNia.JALVEDORDefault.Token = "";
+        JALVEDORAccountManagementGuideline.JALVEDORAccountManagementGuidelineDelegate.Listener listener = JALVEDORAccountManagementGuideline.shareInstance().mDelegate;
+        if (listener != null) {
+            IGGSDK.shareInstance().RunInMainThread(delegate() {
+                listener(expiredSession);
+            });
+        }
     }
     /// <summary>
     /// 获取用户访问密钥
