@@ -4,25 +4,13 @@ using System;
 /// App配置; 无参构造的是空配置(isNull)
 /// </summary>
 public class IGGPrimaryAppConfig : JALVEDORObject {
-    private string mName;
-    private string mGameId;
     private IGGServerConfig mServerConfig;
 
     public IGGPrimaryAppConfig() {
     }
 
-    public IGGPrimaryAppConfig(string name, string gameId, IGGServerConfig serverConfig) {
-        mName = name;
-        mGameId = gameId;
+    public IGGPrimaryAppConfig(IGGServerConfig serverConfig) {
         mServerConfig = serverConfig;
-    }
-
-    public string getName() {
-        return mName;
-    }
-
-    public string getGameId() {
-        return mGameId;
     }
 
     public IGGServerConfig getServerConfig() {
@@ -57,21 +45,6 @@ public class IGGPrimaryAppConfigBackup : JALVEDORObject {
 /// 服务器配置
 /// </summary>
 public class IGGServerConfig : JALVEDORObject {
-    private string mIP;
-    private int mServerID;
-
-    public IGGServerConfig(string ip, int serverID) {
-        mIP = ip;
-        mServerID = serverID;
-    }
-
-    public string getIP() {
-        return mIP;
-    }
-
-    public int getServerID() {
-        return mServerID;
-    }
 }
 
 /// <summary>

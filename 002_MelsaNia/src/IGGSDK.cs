@@ -89,7 +89,7 @@ public class IGGSDK : MonoBehaviour {
             RunInMainThread(() => onFailure(backup, standardTime));
             return;
         }
-        mLastAppConfig = new IGGPrimaryAppConfig(appConfigName, mGameId, new IGGServerConfig(MelsaNia.JALVEDORDefault.AppConfigIP, mServerID));
+        mLastAppConfig = new IGGPrimaryAppConfig(new IGGServerConfig());
         IGGPrimaryAppConfig appConfig = mLastAppConfig;
         RunInMainThread(() => onLoaded(appConfig, standardTime));
     }
