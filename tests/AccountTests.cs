@@ -45,6 +45,10 @@ public class AccountTests : EngineTest
         Assert.True(Shows("是否以IGGID " + JALVEDORDefault.IGGID + " 进入游戏吗？"));
         Click("确认");
         Assert.True(Shows("IGGSDK Demo"));
+
+        // The switch panel closed itself: Back on the menu does not reopen it.
+        Click("返回");
+        Assert.False(Shows("切换账号"));
     }
 
     [Fact]

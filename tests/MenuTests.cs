@@ -73,6 +73,19 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
+    public void BackOnTheFirstPanelLeavesNoPanelToReturnTo()
+    {
+        StartSigned();
+        Click("返回");
+        Assert.False(Shows("IGGSDK Demo"));
+
+        IGGSDKAccountInfoUI.ShowUI();
+        Engine.RunFrame();
+        Click("返回");
+        Assert.False(Shows("IGGSDK Demo"));
+    }
+
+    [Fact]
     public void ThreadedTaskWaitResumesTheCoroutineAfterTheAction()
     {
         var release = new ManualResetEventSlim();
@@ -89,5 +102,15 @@ public class MenuTests : EngineTest
 
         release.Set();
         Assert.True(Engine.RunUntil(() => resumed));
+
+        resumed = false;
+        System.Collections.IEnumerator Failing()
+        {
+            yield return new JALVEDORWaitForThreadedTask(() => throw new IOException("task failed"));
+            resumed = true;
+        }
+        new GameObject("Runner").AddComponent<IGGSDK>().StartCoroutine(Failing());
+        Assert.True(Engine.RunUntil(() => resumed));
+        Assert.True(Logged("task failed"));
     }
 }

@@ -34,6 +34,11 @@ public class WebTests : EngineTest
         Assert.Equal("5002", failure.getCode());
         Assert.Equal("", failed[0].getText());
         Assert.NotNull(set);
+
+        failure = null;
+        translator.translateNamedTexts(new List<JALVEDORTranslationNamedSource> { new JALVEDORTranslationNamedSource("name", "") }, s => set = null, (e, sources) => failure = e);
+        Assert.True(Engine.RunUntil(() => failure != null));
+        Assert.Equal("5002", failure.getCode());
     }
 
     [Fact]

@@ -60,7 +60,7 @@ public class IGGSDKBaseUITemplate<T> : IGGSDKBaseUI where T : IGGSDKBaseUI
 
     /// <summary>
     /// Hides the current panel and pushes it for Back, then shows T. Showing T while it is already
-    /// current pushes T onto its own stack.
+    /// current shows it again without pushing it onto its own stack.
     /// </summary>
     public static void ShowUI(object userData = null)
     {
@@ -70,7 +70,10 @@ public class IGGSDKBaseUITemplate<T> : IGGSDKBaseUI where T : IGGSDKBaseUI
         if (IGGSDKBaseUI.s_Current)
         {
             IGGSDKBaseUI.s_Current.Close();
-            IGGSDKBaseUI.s_UIs.Push(IGGSDKBaseUI.s_Current);
+            if (IGGSDKBaseUI.s_Current != IGGSDKBaseUITemplate<T>.self)
+            {
+                IGGSDKBaseUI.s_UIs.Push(IGGSDKBaseUI.s_Current);
+            }
             IGGSDKBaseUI.s_Current = null;
         }
 
@@ -80,17 +83,18 @@ public class IGGSDKBaseUITemplate<T> : IGGSDKBaseUI where T : IGGSDKBaseUI
     }
 
     /// <summary>
-    /// Closes T and clears the whole history. s_Current still points at T.
+    /// Closes T and clears the whole history; no panel is current afterwards.
     /// </summary>
     public static void CloseUI()
     {
         IGGSDKBaseUITemplate<T>.self.Close();
         IGGSDKBaseUI.s_UIs.Clear();
+        IGGSDKBaseUI.s_Current = null;
     }
 
     /// <summary>
-    /// Closes T and reopens the previous panel. On an empty stack nothing reopens, and s_Current
-    /// stays at T.
+    /// Closes T and reopens the previous panel. On an empty stack nothing reopens, and no panel is
+    /// current.
     /// </summary>
     public static void BackUI()
     {
@@ -100,6 +104,10 @@ public class IGGSDKBaseUITemplate<T> : IGGSDKBaseUI where T : IGGSDKBaseUI
         {
             ui.Show();
             IGGSDKBaseUI.s_Current = ui;
+        }
+        else
+        {
+            IGGSDKBaseUI.s_Current = null;
         }
     }
 }

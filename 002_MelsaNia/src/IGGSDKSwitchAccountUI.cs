@@ -49,11 +49,12 @@ public class IGGSDKSwitchAccountUI : IGGSDKBaseUITemplate<IGGSDKSwitchAccountUI>
                 callback.Invoke(true);
                 return;
             }
-            // Switching to the same account with the same login type is refused, and callback is
-            // not invoked.
+            // Switching to the same account with the same login type is refused: callback gets
+            // false.
             if (loginType == JALVEDORSession.currentSession.getLoginType() && iggid == JALVEDORSession.currentSession.getJALVEDORId())
             {
                 IGGSDKUtils.shareInstance().ShowToast("已经是当前账号，无需切换");
+                callback.Invoke(false);
                 return;
             }
             strMsg = string.Format("是否以IGGID {0} 进入游戏吗？", iggid);

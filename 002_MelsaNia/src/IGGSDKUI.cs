@@ -199,6 +199,12 @@ public class IGGSDKUI : MonoBehaviour
                                         //玩家签署协议成功
                                         ShowMainUI();
                                     }
+                                    else
+                                    {
+                                        //签署失败: 提示错误, 再次请玩家签署
+                                        IGGSDKUtils.shareInstance().ShowToast("签署协议失败 错误码:" + exception_1.getCode());
+                                        mIGGAgreementSigning.signing().informKindly(OnIGGAgreementSigingLoad);
+                                    }
                                 }
                                 );
                             }

@@ -81,6 +81,7 @@ public class JALVEDORTranslator : JALVEDORObject
                     listener1(sets);
                 }
             }
+            www.Dispose();
             return;
         });
     }

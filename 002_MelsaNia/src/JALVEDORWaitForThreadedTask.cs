@@ -11,8 +11,12 @@ class JALVEDORWaitForThreadedTask : CustomYieldInstruction
 
     public JALVEDORWaitForThreadedTask(System.Action task) {
         new Thread(() => {
-            task();
-            // If the task throws, this line is never reached and the coroutine waits forever.
+            // An exception from the task is logged, and the coroutine still resumes.
+            try {
+                task();
+            } catch (System.Exception e) {
+                Debug.LogException(e);
+            }
             isRunning = false;
         }).Start();
     }

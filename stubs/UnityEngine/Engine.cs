@@ -66,7 +66,7 @@ namespace UnityEngine
             foreach (var root in GameObject.roots.ToList())
             {
                 root.SetActive(false);
-                foreach (var go in root.SelfAndDescendants()) go.live = false;
+                foreach (var go in root.SelfAndDescendants()) { go.live = false; go.ended = true; }
             }
             GameObject.roots.Clear();
             lock (mainThread) mainThread.Clear();

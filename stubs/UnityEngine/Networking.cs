@@ -40,7 +40,7 @@ namespace UnityEngine.Networking
         public UploadHandlerRaw(byte[] data) { payload = data; }
     }
 
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         static readonly HttpClient client = new HttpClient();
 
@@ -72,6 +72,13 @@ namespace UnityEngine.Networking
             var body = new FormUrlEncodedContent(formFields);
             var upload = new UploadHandlerRaw(body.ReadAsByteArrayAsync().Result) { contentType = "application/x-www-form-urlencoded" };
             return new UnityWebRequest(uri, "POST", new DownloadHandlerBuffer(), upload);
+        }
+
+        /// <summary>Releases the request's buffers.</summary>
+        public void Dispose()
+        {
+            downloadHandler = null;
+            uploadHandler = null;
         }
 
         public UnityWebRequestAsyncOperation SendWebRequest()

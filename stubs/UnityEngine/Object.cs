@@ -12,7 +12,10 @@ namespace UnityEngine
     {
         public string name { get; set; }
 
-        public static implicit operator bool(Object o) { return !ReferenceEquals(o, null); }
+        /// <summary>An object whose scene has ended tests false, as a destroyed one does in Unity.</summary>
+        public static implicit operator bool(Object o) { return !ReferenceEquals(o, null) && !o.destroyed; }
+
+        internal virtual bool destroyed { get { return false; } }
 
         public static T Instantiate<T>(T original) where T : Object { return Instantiate(original, null); }
 
@@ -42,6 +45,8 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool live;
+        internal bool ended;
+        internal override bool destroyed { get { return ended; } }
         bool activeSelfValue = true;
         bool activeInHierarchyValue;
 
@@ -145,6 +150,7 @@ namespace UnityEngine
     public class Component : Object
     {
         internal GameObject go;
+        internal override bool destroyed { get { return go != null && go.ended; } }
 
         public GameObject gameObject { get { return go; } internal set { go = value; name = value.name; } }
         public Transform transform { get { return go.transform; } }
