@@ -41,12 +41,14 @@ public class IGGInGameReporting : JALVEDORObject {
         form.Add("content", content);
         UnityWebRequest www = UnityWebRequest.Post("http://report.example/api/complain.php", form);
         www.SendWebRequest().completed += (operation) => {
-            if (www.isNetworkError || www.isHttpError) {
-                Debug.LogError("ReportComplain Error: " + www.error);
-                listener(false, null);
-                return;
+            using (www) {
+                if (www.isNetworkError || www.isHttpError) {
+                    Debug.LogError("ReportComplain Error: " + www.error);
+                    listener(false, null);
+                    return;
+                }
+                listener(true, JsonConvert.DeserializeObject<WebRequestReturn>(www.downloadHandler.text));
             }
-            listener(true, JsonConvert.DeserializeObject<WebRequestReturn>(www.downloadHandler.text));
         };
     }
 }

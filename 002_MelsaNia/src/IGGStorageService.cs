@@ -35,13 +35,15 @@ public class IGGStorageService : JALVEDORObject {
             Uri.EscapeDataString(IGGSDK.shareInstance().getGameId()), Uri.EscapeDataString(fileName), storageTime, overwrite);
         UnityWebRequest www = new UnityWebRequest(url, "POST", new DownloadHandlerBuffer(), new UploadHandlerRaw(data));
         www.SendWebRequest().completed += (operation) => {
-            if (www.isNetworkError || www.isHttpError) {
-                Debug.LogError("UploadFile Error: " + www.error);
-                listener(false, null);
-                return;
+            using (www) {
+                if (www.isNetworkError || www.isHttpError) {
+                    Debug.LogError("UploadFile Error: " + www.error);
+                    listener(false, null);
+                    return;
+                }
+                WebRequestReturn respon = JsonConvert.DeserializeObject<WebRequestReturn>(www.downloadHandler.text);
+                listener(respon.errcode == 0, respon);
             }
-            WebRequestReturn respon = JsonConvert.DeserializeObject<WebRequestReturn>(www.downloadHandler.text);
-            listener(respon.errcode == 0, respon);
         };
     }
 
@@ -60,18 +62,20 @@ public class IGGStorageService : JALVEDORObject {
         }
         UnityWebRequest www = UnityWebRequest.Get(url);
         www.SendWebRequest().completed += (operation) => {
-            if (www.isNetworkError) {
-                Debug.LogError("DownloadFile Error: " + www.error);
-                listener(false, null);
-                return;
+            using (www) {
+                if (www.isNetworkError) {
+                    Debug.LogError("DownloadFile Error: " + www.error);
+                    listener(false, null);
+                    return;
+                }
+                if (www.isHttpError) {
+                    listener(false, new WebRequestReturn { errcode = (int)www.responseCode, errmsg = www.error });
+                    return;
+                }
+                Directory.CreateDirectory(Path.GetDirectoryName(localPath));
+                File.WriteAllBytes(localPath, www.downloadHandler.data);
+                listener(true, new WebRequestReturn { errcode = 0, errmsg = "", data = localPath });
             }
-            if (www.isHttpError) {
-                listener(false, new WebRequestReturn { errcode = (int)www.responseCode, errmsg = www.error });
-                return;
-            }
-            Directory.CreateDirectory(Path.GetDirectoryName(localPath));
-            File.WriteAllBytes(localPath, www.downloadHandler.data);
-            listener(true, new WebRequestReturn { errcode = 0, errmsg = "", data = localPath });
         };
     }
 }
