@@ -384,7 +384,7 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
                  }
                  else
                  {
-                     IGGSDKUtils.shareInstance().ShowToast(string.Format("战报上传失败:网络问题"));
+                     IGGSDKUtils.shareInstance().ShowToast("战报上传失败:网络问题");
                  }
              }
          }, Encoding.UTF8.GetBytes("测试战报数据:"+ timeStamp), true);
@@ -411,7 +411,7 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
                     }
                     else
                     {
-                        IGGSDKUtils.shareInstance().ShowToast(string.Format("战报下载失败:网络问题"));
+                        IGGSDKUtils.shareInstance().ShowToast("战报下载失败:网络问题");
                     }
                 }
             },false);

@@ -104,7 +104,7 @@ public class IGGSDKSwitchAccountUI : IGGSDKBaseUITemplate<IGGSDKSwitchAccountUI>
                     return;
                 }
                 // Assumes an underlying exception exists whenever the code is not 111303.
-                if ((exception.getUnderlyingException()).getCode().Equals("911"))
+                if (exception.getUnderlyingException().getCode().Equals("911"))
                 {
                     IGGSDKUtils.shareInstance().ShowToast("账号被封！");
                     return;

@@ -225,7 +225,7 @@ public class IGGSDKUI : MonoBehaviour
     private void onSessionExpired(JALVEDORSession expiredSession)
     {
         IGGSDKUtils.shareInstance().ShowMsgBox(
-            String.Format("账号Session失效，请重新登陆！"),
+            "账号Session失效，请重新登陆！",
             "账号绑定", "重新登陆", "更多登陆",
             (bool bSure) =>
             {

@@ -55,18 +55,15 @@ public class JALVEDORAccountManagementGuideline : JALVEDORObject {
     }
 
     public JALVEDORAccountLoginScene getAccountLoginScene() {
-        JALVEDORAccountLoginScene ret = new JALVEDORAccountLoginScene();
-        return ret;
+        return new JALVEDORAccountLoginScene();
     }
 
     public JALVEDORAccountBindScene getAccountBindScene() {
-        JALVEDORAccountBindScene ret = new JALVEDORAccountBindScene ();       
-        return ret;
+        return new JALVEDORAccountBindScene();
     }
 
     public JALVEDORUserProfile getUserProfile() {
-        JALVEDORUserProfile ret = new JALVEDORUserProfile();       
-        return ret;
+        return new JALVEDORUserProfile();
     }
 
    

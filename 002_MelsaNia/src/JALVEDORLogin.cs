@@ -143,7 +143,6 @@ public class JALVEDORLogin : JALVEDORObject {
                 });
                 return;
             }
-            JALVEDORUserProfile curUserProfile = JALVEDORAccountManagementGuideline.shareInstance().getUserProfile();
             //通行证没有绑定已存账户
             if (!hasBound) {
                 //开发人员账户账户切换提示
@@ -262,7 +261,6 @@ public class JALVEDORLogin : JALVEDORObject {
                 });
                 return;
             }
-            JALVEDORUserProfile curUserProfile = JALVEDORAccountManagementGuideline.shareInstance().getUserProfile();
             //通行证没有绑定已存账户
             if (!hasBound) {
                 //开发人员账户账户切换提示

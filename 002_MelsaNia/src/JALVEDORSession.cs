@@ -11,9 +11,7 @@ public class JALVEDORSession : JALVEDORObject {
     /// </summary>
     public static JALVEDORSession currentSession {
         get {
-            JALVEDORSession ret = new JALVEDORSession();
-            return ret;
-
+            return new JALVEDORSession();
         }
     }
 
