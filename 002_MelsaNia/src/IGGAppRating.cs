@@ -71,7 +71,7 @@ public class IGGStarndardAppRating : JALVEDORObject {
     }
 
     public void getFeedbackWebPageURL(IGGAppRating.RatingListener.URLListener listener) {
-        listener(MelsaNia.JALVEDORDefault.getFeedbackWebPageURL);
+        listener(MelsaNia.JALVEDORDefault.FeedbackWebPageURL);
     }
 
     public void feedback(IGGAppRatingFeedback feedback, IGGAppRating.RatingListener.Listener listener) {

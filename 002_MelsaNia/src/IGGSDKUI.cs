@@ -192,9 +192,9 @@ public class IGGSDKUI : MonoBehaviour
                             if (bSure)
                             {
                                 //玩家点击了Signature按钮
-                                mIGGAgreementSigning.sign(mIGGAgreementSigningFile, (exception_1) =>
+                                mIGGAgreementSigning.sign(mIGGAgreementSigningFile, (signException) =>
                                 {
-                                    if (exception_1.isNone())
+                                    if (signException.isNone())
                                     {
                                         //玩家签署协议成功
                                         ShowMainUI();
@@ -202,7 +202,7 @@ public class IGGSDKUI : MonoBehaviour
                                     else
                                     {
                                         //签署失败: 提示错误, 再次请玩家签署
-                                        IGGSDKUtils.shareInstance().ShowToast("签署协议失败 错误码:" + exception_1.getCode());
+                                        IGGSDKUtils.shareInstance().ShowToast("签署协议失败 错误码:" + signException.getCode());
                                         mIGGAgreementSigning.signing().informKindly(OnIGGAgreementSigingLoad);
                                     }
                                 }

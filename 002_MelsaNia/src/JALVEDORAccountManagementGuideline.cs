@@ -97,7 +97,7 @@ public class JALVEDORAccountManagementGuideline : JALVEDORObject {
 
         返回值： 无
         */
-        public delegate void Listener(JALVEDORSession JALVEDORSession);
+        public delegate void Listener(JALVEDORSession session);
     }
 
     public class JALVEDORAccountManagementGuidelineListener {

@@ -77,7 +77,7 @@ public class JALVEDORLogin : JALVEDORObject {
         登录成功后对象，该对象中包含了登录的游戏ID和Accesskey用于发送到游戏服务器进行验证。
         返回值： 无
         */
-        public delegate void Listener(JALVEDORSession JALVEDORSession);
+        public delegate void Listener(JALVEDORSession session);
     }
     /**
     工具接口
@@ -224,9 +224,9 @@ public class JALVEDORLogin : JALVEDORObject {
 
         // Unlike the login paths, the bind result is not posted to the main thread; it runs on
         // whatever thread bind calls back on.
-        JALVEDORAccountManagementGuideline.shareInstance().getAccountBindScene().getThirdPartyAccountBindingScene().bind(auth, delegate (JALVEDORException exception, string JALVEDORId) {
+        JALVEDORAccountManagementGuideline.shareInstance().getAccountBindScene().getThirdPartyAccountBindingScene().bind(auth, delegate (JALVEDORException exception, string iggid) {
             //处理，进行账户相关UI更新
-            listener(exception, JALVEDORId);
+            listener(exception, iggid);
         });
     }
 

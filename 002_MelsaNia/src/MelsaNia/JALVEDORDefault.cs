@@ -44,7 +44,7 @@ namespace MelsaNia
         public static string GoogleplayToken = "asdasdasdasd";
         public static JALVEDORAppRatingMode AppRatingMode = JALVEDORAppRatingMode.Disable;
 
-        public static string getFeedbackWebPageURL = "www.feedback.example";
+        public static string FeedbackWebPageURL = "www.feedback.example";
 
         public JALVEDORDefault() { }
 
