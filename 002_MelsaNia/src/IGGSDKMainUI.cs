@@ -363,7 +363,7 @@ public class IGGSDKMainUI : IGGSDKBaseUITemplate<IGGSDKMainUI>
          }
          // This is Unix time in milliseconds, appended to the payload so each upload's content
          // differs.
-         System.TimeSpan ts = System.DateTime.UtcNow - new System.DateTime(1970, 1, 1, 0, 0, 0, 0);
+         System.TimeSpan ts = System.DateTime.UtcNow - System.DateTime.UnixEpoch;
          string timeStamp = System.Convert.ToInt64(ts.TotalMilliseconds).ToString();
          IGGStorageService.shareInstance().UploadFile(storageTime, "iggsdkdemofile.txt", delegate (bool successed, IGGStorageService.WebRequestReturn respon)
          {
